@@ -20,7 +20,7 @@ namespace CalvaRix
             while (true)
             {
                 Console.Write("Type your question: ");
-                string text = Console.ReadLine();
+                string text = Console.ReadLine() ?? "q";
 
                 // Fixed answers
                 if (text.Length == 0)

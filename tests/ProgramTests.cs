@@ -65,6 +65,11 @@ namespace CalvaRix.Tests
             var output = Run("Q", "Will it rain?");
             Assert.DoesNotContain("Ferris says: ", output);
             Assert.Equal(ConsoleColor.Cyan, Console.ForegroundColor);
+
+            // Input that ends without "q" quits the same way.
+            Console.ForegroundColor = ConsoleColor.Cyan;
+            Assert.Contains("Ferris says: ", Run("Will it rain?"));
+            Assert.Equal(ConsoleColor.Cyan, Console.ForegroundColor);
         }
     }
 }
